@@ -13,7 +13,7 @@ namespace DalsaRen
         /// sockets under batch use.
         /// </summary>
         private static readonly HttpClient HttpClient;
-        private const string BaseUrl = "https://profile-resolver-api.example";
+        private static readonly string BaseUrl = Environment.GetEnvironmentVariable("RESOLVER_API_BASE_URL") ?? "https://profile-resolver-api.example";
         private readonly JavaScriptSerializer _serializer = new JavaScriptSerializer();
 
         static ApiClient()

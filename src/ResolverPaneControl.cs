@@ -280,9 +280,12 @@ namespace DalsaRen
 
         private static void OpenUrl(string url)
         {
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(url)
+            // Mono's shell execute on Linux never hands a URL to the desktop's handler, so
+            // xdg-open is started directly there.
+            bool unix = Environment.OSVersion.Platform == PlatformID.Unix;
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(unix ? "xdg-open" : url, unix ? url : string.Empty)
             {
-                UseShellExecute = true
+                UseShellExecute = !unix
             });
         }
 

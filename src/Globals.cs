@@ -1,0 +1,7 @@
+namespace DalsaRen
+{
+    internal static class Globals
+    {
+        internal static ThisAddIn ThisAddIn { get; set; }
+    }
+}
