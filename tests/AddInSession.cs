@@ -59,6 +59,14 @@ namespace DalsaRen.Tests
 
         internal string Status => Text("statusValueLabel");
 
+        internal string ApiKey
+        {
+            get => Text("apiKeyTextBox");
+            set => Find<TextBox>("apiKeyTextBox").Text = value;
+        }
+
+        internal bool RegisterLinkShown => Find<LinkLabel>("registerLinkLabel").Visible;
+
         internal string[] Usage => new[] { "periodValueLabel", "usedValueLabel", "remainingValueLabel", "limitValueLabel" }.Select(Text).ToArray();
 
         internal T Find<T>(string name) where T : Control => (T)Pane.Controls.Find(name, true).Single();

@@ -33,40 +33,46 @@ namespace DalsaRen.Tests
             using (var first = new AddInSession())
             {
                 settings = first.SettingsFolder;
-                Assert.Equal("", first.Text("apiKeyTextBox"));
-                Assert.True(first.Find<LinkLabel>("registerLinkLabel").Visible);
+                Assert.Equal("", first.ApiKey);
+                Assert.True(first.RegisterLinkShown);
                 Assert.Equal("Ready.", first.Status);
                 Assert.Equal(new[] { "-", "-", "-", "-" }, first.Usage);
 
-                first.Find<TextBox>("apiKeyTextBox").Text = "key-a";
+                first.ApiKey = "key-a";
                 first.Click("saveApiKeyButton");
             }
 
             using (var next = new AddInSession(settings))
             {
-                Assert.Equal("key-a", next.Text("apiKeyTextBox"));
-                Assert.False(next.Find<LinkLabel>("registerLinkLabel").Visible);
+                Assert.Equal("key-a", next.ApiKey);
+                Assert.False(next.RegisterLinkShown);
                 Assert.Equal("Usage updated.", next.Status);
                 Assert.Equal(Month, next.Usage[0]);
             }
         }
 
         [Fact]
-        public void SaveApiKeyStoresItAndRefreshesUsageAndABlankKeyClearsIt()
+        public void SaveApiKeyRefreshesUsageAndABlankKeyClearsTheStoredOne()
         {
+            string settings;
             using (var session = new AddInSession())
             {
-                session.Find<TextBox>("apiKeyTextBox").Text = "  key-b ";
+                settings = session.SettingsFolder;
+                session.ApiKey = "  key-b ";
                 Assert.False(session.Click("saveApiKeyButton"));
                 Assert.Equal("Usage updated.", session.Status);
                 Assert.Equal("1000", session.Usage[3]);
-                Assert.Equal("key-b", File.ReadAllText(Path.Combine(session.SettingsFolder, "DalsaRen", "apikey.txt")));
 
-                session.Find<TextBox>("apiKeyTextBox").Text = " ";
+                session.ApiKey = " ";
                 session.Click("saveApiKeyButton");
                 Assert.Equal("API key saved.", session.Status);
-                Assert.True(session.Find<LinkLabel>("registerLinkLabel").Visible);
+                Assert.True(session.RegisterLinkShown);
                 Assert.Equal("1000", session.Usage[3]);
+            }
+
+            using (var next = new AddInSession(settings))
+            {
+                Assert.Equal("", next.ApiKey);
             }
         }
 
@@ -75,12 +81,12 @@ namespace DalsaRen.Tests
         {
             using (var session = new AddInSession())
             {
-                session.Find<TextBox>("apiKeyTextBox").Text = "key-c";
+                session.ApiKey = "key-c";
                 Assert.False(session.Click("refreshUsageButton"));
                 Assert.Equal(new[] { Month, "0", "1000", "1000" }, session.Usage);
                 Assert.Equal("Usage updated.", session.Status);
 
-                session.Find<TextBox>("apiKeyTextBox").Text = "unknown-key";
+                session.ApiKey = "unknown-key";
                 Assert.True(session.Click("refreshUsageButton"));
                 Assert.Equal("Invalid or missing API key.", session.Status);
 
@@ -95,7 +101,7 @@ namespace DalsaRen.Tests
                     AddInSession.Server.Start();
                 }
 
-                session.Find<TextBox>("apiKeyTextBox").Text = "";
+                session.ApiKey = "";
                 Assert.False(session.Click("refreshUsageButton"));
                 Assert.Equal(new[] { "-", "-", "-", "-" }, session.Usage);
                 Assert.Equal("Set API key first.", session.Status);
@@ -122,8 +128,8 @@ namespace DalsaRen.Tests
                     new[] { "https://resolver-service.example/", "https://resolver-service.example/register.html", "mailto:support@resolver-service.example" },
                     File.ReadAllLines(opened).OrderBy(line => line, StringComparer.Ordinal).ToArray());
 
-                session.Find<TextBox>("apiKeyTextBox").Text = "typed";
-                Assert.False(session.Find<LinkLabel>("registerLinkLabel").Visible);
+                session.ApiKey = "typed";
+                Assert.False(session.RegisterLinkShown);
             }
         }
     }

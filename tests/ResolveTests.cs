@@ -11,7 +11,7 @@ namespace DalsaRen.Tests
         {
             using (var session = new AddInSession())
             {
-                session.Find<TextBox>("apiKeyTextBox").Text = "key-a";
+                session.ApiKey = "key-a";
                 session.Sheet.Cells[5, 3].Value2 = "Jane Doe";
                 session.Sheet.Cells[5, 4].Value2 = "https://Example.com/in/jane-doe/?ref=x";
                 session.Sheet.Cells[7, 3].Value2 = "John Roe";
@@ -39,7 +39,7 @@ namespace DalsaRen.Tests
         {
             using (var session = new AddInSession())
             {
-                session.Find<TextBox>("apiKeyTextBox").Text = "key-b";
+                session.ApiKey = "key-b";
                 session.Sheet.Cells[2, 1].Value2 = "Ada Lovelace";
                 session.Sheet.Cells[2, 2].Value2 = "https://example.com/ada-lovelace";
                 session.Select(2, 2, 1, 1);
@@ -56,7 +56,7 @@ namespace DalsaRen.Tests
         {
             using (var session = new AddInSession())
             {
-                session.Find<TextBox>("apiKeyTextBox").Text = "key-c";
+                session.ApiKey = "key-c";
                 session.Click("refreshUsageButton");
                 string used = session.Usage[1];
                 for (int row = 1; row <= 101; row++)
@@ -78,11 +78,11 @@ namespace DalsaRen.Tests
                     Assert.Equal(message, session.Status);
                 }
 
-                session.Find<TextBox>("apiKeyTextBox").Text = "";
+                session.ApiKey = "";
                 Assert.False(session.Click("resolveSelectionButton"));
                 Assert.Equal("Set API key first.", session.Status);
 
-                session.Find<TextBox>("apiKeyTextBox").Text = "key-c";
+                session.ApiKey = "key-c";
                 session.Click("refreshUsageButton");
                 Assert.Equal(used, session.Usage[1]);
                 Assert.Null(session.Cell(1, 3));
