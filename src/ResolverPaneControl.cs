@@ -187,11 +187,10 @@ namespace DalsaRen
             }
 
             // The limit is checked after blanks are dropped, so a larger selection with enough
-            // empty rows still passes. The message text repeats the value of MaxItems and has to
-            // change along with it.
+            // empty rows still passes.
             if (items.Count > MaxItems)
             {
-                throw new InvalidOperationException("Max 100 items per request. Reduce selection.");
+                throw new InvalidOperationException($"Max {MaxItems} items per request. Reduce selection.");
             }
 
             var response = await _apiClient.ResolveBatchAsync(apiKey, items);
